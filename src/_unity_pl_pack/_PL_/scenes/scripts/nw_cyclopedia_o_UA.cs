@@ -1,0 +1,151 @@
+using UnityEngine; using Boo.Lang.Runtime; using UnityScript.Lang;
+
+public class nw_cyclopedia_o_UA : MonoBehaviour {
+    public static void an() {
+
+        int i = 0;
+
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
+
+        if (Input.GetMouseButtonDown(0) && hit) {
+
+            vars.mouse_name_gui = "";
+            i = 1;
+
+            while(i <= 9) {
+
+                if (hit.collider.gameObject.name == ((("vars.nw_cyclopedia_o_icon_unit["+i)+"]"))) {
+
+                    if (i <= vars.unit_lvl_o_max_open) nw_cyclopedia_o.nw_cyclopedia_o_unit_update("o", i);
+
+                    break;
+
+                } 
+
+                i++;
+
+            }
+
+            if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia") {
+
+                vars.mouse_name_gui = "gui_button";
+                vars.nw_cyclopedia_o_btn_cyclopedia_status = 2;
+
+            }
+
+            if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_h") {
+
+                vars.mouse_name_gui = "gui_button";
+                vars.nw_cyclopedia_o_btn_cyclopedia_h_status = 2;
+
+            }
+
+            if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_o") {
+
+                vars.mouse_name_gui = "gui_button";
+                vars.nw_cyclopedia_o_btn_cyclopedia_o_status = 2;
+
+            }
+
+            if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_m") {
+
+                vars.mouse_name_gui = "gui_button";
+                vars.nw_cyclopedia_o_btn_cyclopedia_m_status = 2;
+
+            }
+
+            else if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_back") {
+
+                vars.mouse_name_gui = "gui_button";
+                vars.nw_cyclopedia_o_btn_back_status = 2;
+
+            }
+
+            else if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_switcher") {
+
+                vars.mouse_name_gui = "gui_button";
+
+            }
+
+        }
+
+        if (Input.GetMouseButtonUp(0) && hit && vars.mouse_name_gui == "gui_button") {
+
+            vars.mouse_name_gui = "";
+
+            if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_back" || hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia" || hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_h" || hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_o" || hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_m") {
+
+                if (hit.collider.gameObject.name != "vars.nw_cyclopedia_o_btn_cyclopedia_o") {
+
+                    main.destroys_tag("NW_cyclopedia_o");
+                    vars.NW_CYCLOPEDIA_O_STATUS = 0;
+
+                }
+
+                if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_back") {
+
+                    if (vars.nw_cyclopedia_wherefrom != "fight") {
+
+                        global_map.global_map_make();
+                        vars.GLOBAL_MAP_STATUS = 1;
+
+                    }
+                    else {
+
+                        main.destroys_tag("Border");
+                        vars.FIGHT_STATUS = 1;
+
+                    }
+
+                }
+
+                else if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia") {
+
+                    nw_cyclopedia.nw_cyclopedia_make();
+                    vars.NW_CYCLOPEDIA_STATUS = 1;
+
+                }
+
+                else if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_h") {
+
+                    nw_cyclopedia_h.nw_cyclopedia_h_make();
+                    vars.NW_CYCLOPEDIA_H_STATUS = 1;
+
+                }
+
+                else if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_btn_cyclopedia_m") {
+
+                    nw_cyclopedia_m.nw_cyclopedia_m_make();
+                    vars.NW_CYCLOPEDIA_M_STATUS = 1;
+
+                }
+
+            }
+
+            else if (hit.collider.gameObject.name == "vars.nw_cyclopedia_o_switcher") {
+
+                if (vars.nw_cyclopedia_unit_u_status == 0) vars.nw_cyclopedia_unit_u_status = 11;
+                else if (vars.nw_cyclopedia_unit_u_status == 1) vars.nw_cyclopedia_unit_u_status = 10;
+
+                nw_cyclopedia_o.nw_cyclopedia_o_unit_update("o", vars.nw_cyclopedia_o_unit_selected);
+
+            }
+
+            
+
+            if (vars.SOUND_STATUS == 1) {
+
+                vars.snd_sound[vars.snd_sound_id].GetComponent<AudioSource>().clip = vars.PRAR_sound["h_snd_btn_omv"];
+                vars.snd_sound[vars.snd_sound_id].GetComponent<AudioSource>().volume = vars.PRAR_sound_volume["h_snd_btn_omv"];
+                vars.snd_sound[vars.snd_sound_id].GetComponent<AudioSource>().Play();
+
+                vars.snd_sound_id++;
+                if (vars.snd_sound_id > vars.snd_sound_max) vars.snd_sound_id = 1; 
+            
+            }
+
+        }
+
+    }
+}
