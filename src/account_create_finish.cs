@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Builtins;
 using Boo.Lang.Runtime;
 
 [System.Serializable]

@@ -9,7 +9,7 @@ public class vars : MonoBehaviour
 {
     // Servers
     [NonSerialized]
-    public static GameObject logo_wec;
+    public static GameObject logo_zenvetor;
     [NonSerialized]
     public static GameObject logo_gs;
     [NonSerialized]

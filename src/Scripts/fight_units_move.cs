@@ -26,7 +26,7 @@ public class fight_units_move : MonoBehaviour {
                 };
             } else if ( vars.unit_1_status [ i ] == 111 && vars.TIME_FIGHT > vars.unit_1_ts [ i ] ) {
                 vars.unit_1_status [ i ]=1;
-                foreach ( Transform iUnitmm in vars.unit_1_hchld[i] ) {
+                foreach ( Transform iUnitmm in (Component[])vars.unit_1_hchld[i] ) {
                     iUnitmm.renderer.material.color=new Color ( 1 , 1 , 1 , 1 );
                 };
             };
@@ -50,7 +50,7 @@ public class fight_units_move : MonoBehaviour {
                 };
             } else if ( vars.unit_2_status [ i ] == 111 && vars.TIME_FIGHT > vars.unit_2_ts [ i ] ) {
                 vars.unit_2_status [ i ]=1;
-                foreach ( Transform iUnitmm in vars.unit_2_hchld[i] ) {
+                foreach ( Transform iUnitmm in (Component[])vars.unit_2_hchld[i] ) {
                     iUnitmm.renderer.material.color=new Color ( 1 , 1 , 1 , 1 );
                 };
             };
@@ -140,7 +140,7 @@ public class fight_units_move : MonoBehaviour {
                 };
                 if (vars.unit_1[i].transform.position.x >= vars.END_RIGHT ) {
                     vars.unit_1_status[i]=102;
-                    foreach ( Transform iUnitmm in vars.unit_1_hchld[i] ) {
+                    foreach ( Transform iUnitmm in (Component[])vars.unit_1_hchld[i] ) {
                         iUnitmm.renderer.material.color=new Color ( 0 , 0 , 1 , 1 );
                     };
                 };
@@ -177,7 +177,7 @@ public class fight_units_move : MonoBehaviour {
                     };
                     if (vars.unit_2[i].transform.position.x <= vars.END_LEFT ) {
                         vars.unit_2_status[i]=102;
-                        foreach ( Transform iUnitmm in vars.unit_2_hchld[i] ) {
+                        foreach ( Transform iUnitmm in (Component[])vars.unit_2_hchld[i] ) {
                             iUnitmm.renderer.material.color=new Color ( 1 , 0 , 0 , 1 );
                         };
                     };

@@ -34,7 +34,7 @@ public class main : MonoBehaviour
         }
         if (vars.NW_CREDITS_STATUS == 1) {
             nw_credits_U.ad();
-            nw_credits_UA.ae();
+            nw_credits_UA.nw_credits_mouse_check();
         }
         if (vars.END_STATUS == 1) {
             end_U.k();
@@ -79,7 +79,7 @@ public class main : MonoBehaviour
             nw_unit_upgrade_choose_U.bg();
             nw_unit_upgrade_choose_UA.bh();
         } else if (vars.NW_CYCLOPEDIA_STATUS == 1) {
-            nw_cyclopedia_U.af();
+            nw_cyclopedia_U.nw_cyclopedia_update();
             nw_cyclopedia_UA.ag();
         } else if (vars.NW_CYCLOPEDIA_H_STATUS == 1) {
             nw_cyclopedia_h_U.ah();

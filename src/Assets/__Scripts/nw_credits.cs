@@ -37,7 +37,7 @@ public class nw_credits : UnityEngine.MonoBehaviour
         vars.nw_credits_main_text.GetComponent<UnityEngine.TextMesh>().text = vars.nw_credits_main_text_lang;
         loc_x = vars.PX + vars.SCREEN_WIDTH / 2 - 390;
         loc_y = vars.PY - 105;
-        vars.logo_zenvetor = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(vars.PRAR_main["h_logo_zenvetor"], new UnityEngine.Vector3(loc_x - 140, loc_y, loc_z - 1), UnityEngine.Quaternion.identity);
+        vars.logo_zenvetor = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(vars.PRAR_main["h_logo_wec"], new UnityEngine.Vector3(loc_x - 140, loc_y, loc_z - 1), UnityEngine.Quaternion.identity);
         vars.logo_zenvetor.name = "vars.logo_zenvetor";
         vars.logo_zenvetor.tag = "NW_credits";
         vars.nw_credits_team_text = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(vars.PRAR_main["h_text"], new UnityEngine.Vector3(loc_x, loc_y, loc_z - 1), UnityEngine.Quaternion.identity);

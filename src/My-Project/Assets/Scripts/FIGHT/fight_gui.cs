@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using Boo.Lang.Runtime;
 
 [Serializable]
 public class fight_gui : MonoBehaviour
@@ -267,7 +268,7 @@ public class fight_gui : MonoBehaviour
 			//gui_hero_2.
 			Nx = (int)(vars.gui_hero_2_portrait.transform.position.x - 268);
 			Ny2 = vars.PY - 75 - vars.UNIT_HEIGHT / 2;
-			Nz = vars.LINE_Z [3];
+			Nz = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			vars.hero_2 = (GameObject)Instantiate (vars.PRAR_fight ["elite_dragon"], new Vector3 ((float)Nx, Ny2, (float)Nz), Quaternion.identity);
 			vars.hero_2.name = "vars.hero_2";
 			vars.hero_2.tag = "Battlefield";
@@ -356,7 +357,7 @@ public class fight_gui : MonoBehaviour
 			vars.gui_hero_2_hp_text.transform.position = new Vector3 (vars.gui_hero_2_hp_text.transform.position.x + 75, vars.gui_hero_2_hp_text.transform.position.y, vars.gui_hero_2_hp_text.transform.position.z);
 			vars.gui_hero_2_hp_full_back.transform.position = new Vector3 (vars.gui_hero_2_hp_full_back.transform.position.x + 75, vars.gui_hero_2_hp_full_back.transform.position.y, vars.gui_hero_2_hp_full_back.transform.position.z);
 			//
-			Nz = vars.LINE_Z [4];
+			Nz = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl = Nz + 5;
 			vars.gui_hero_2_hp_empty.transform.position = new Vector3 (vars.gui_hero_2_hp_empty.transform.position.x, vars.gui_hero_2_hp_empty.transform.position.y, Nl);
 			Nl = Nz + 4;
@@ -707,7 +708,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 1;
 			Ni = vars.PX + 816 + 280;
 			Ny = vars.PY - 334 - 107;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_1"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -715,7 +716,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 2;
 			Ni = vars.PX + 66 + 245;
 			Ny = vars.PY - 56 - 282;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_2"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -723,7 +724,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 3;
 			Ni = vars.PX + 66 + 245 + 57;
 			Ny = vars.PY - 56 - 283;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_3"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -731,7 +732,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 8;
 			Ni = vars.PX + 493 + 64 - 100;
 			Ny = vars.PY - 520 - 40;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_1"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -739,7 +740,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 5;
 			Ni = vars.PX + 1186 + 52;
 			Ny = vars.PY - 514 - 34;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_2"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -747,7 +748,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 6;
 			Ni = vars.PX + 1186 + 52 + 74;
 			Ny = vars.PY - 514 - 33;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_4"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -755,7 +756,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 10;
 			Ni = vars.PX + 1014 - 16;
 			Ny = vars.PY - 302 - 39;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_3"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -771,7 +772,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 1;
 			Ni = vars.PX + 102 + 15;
 			Ny = vars.PY - 316 - 15;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_3"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -779,7 +780,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 2;
 			Ni = vars.PX + 385;
 			Ny = vars.PY - 445;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_5"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -795,7 +796,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 4;
 			Ni = vars.PX + 965 + 53;
 			Ny = vars.PY - 303 - 29;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_2"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -803,7 +804,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 5;
 			Ni = vars.PX + 884 + 2;
 			Ny = vars.PY - 549 - 6;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_6"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -811,7 +812,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 6;
 			Ni = vars.PX + 1193 + 30;
 			Ny = vars.PY - 405 - 24;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_3"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -827,7 +828,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 8;
 			Ni = vars.PX + 1253;
 			Ny = vars.PY - 335;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_5"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -837,7 +838,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 1;
 			Ni = vars.PX + 130;
 			Ny = vars.PY - 358;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_9"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -846,7 +847,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 2;
 			Ni = vars.PX + 956 + 115;
 			Ny = vars.PY - 327 - 115;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_10"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -864,7 +865,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 4;
 			Ni = vars.PX + 956 + 320;
 			Ny = vars.PY - 327 - 230;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_10"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -884,7 +885,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 1;
 			Ni = vars.PX + 210;
 			Ny = vars.PY - 350;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_12"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -893,7 +894,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 2;
 			Ni = vars.PX + 828 + 250;
 			Ny = vars.PY - 412 - 29;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_13"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -902,7 +903,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 3;
 			Ni = vars.PX + 95;
 			Ny = vars.PY - 321 - 120;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_14"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -911,7 +912,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 4;
 			Ni = vars.PX + 470;
 			Ny = vars.PY - 500 - 60;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_12"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -929,7 +930,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 6;
 			Ni = vars.PX + 1272;
 			Ny = vars.PY - 549;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_13"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -941,7 +942,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 1;
 			Ni = vars.PX + 262;
 			Ny = vars.PY - 434;
-			Nl = vars.LINE_Z [3];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [3]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_7"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -950,7 +951,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 2;
 			Ni = vars.PX + 564;
 			Ny = vars.PY - 577;
-			Nl = vars.LINE_Z [4];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [4]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_8"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";
@@ -958,7 +959,7 @@ public class fight_gui : MonoBehaviour
 			Ng = 3;
 			Ni = vars.PX + 920;
 			Ny = vars.PY - 319;
-			Nl = vars.LINE_Z [2];
+			Nl = RuntimeServices.UnboxInt32 (vars.LINE_Z [2]);
 			Nl += (vars.zid_max + 1) * vars.UNIT_LAYERS;
 			vars.field_element [Ng] = (GameObject)Instantiate (vars.PRAR_fight ["field_el_7"], new Vector3 ((float)Ni, (float)Ny, (float)Nl), Quaternion.identity);
 			vars.field_element [Ng].name = "vars.field_element[" + Ng + "]";

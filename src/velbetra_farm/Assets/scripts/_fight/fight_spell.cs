@@ -180,11 +180,11 @@ public class fight_spell : MonoBehaviour {
 		}
 		
 		if (spell_1_who_string == "unit_1") {
-			foreach (Transform tran in vars.unit_1_hchld[vars.spell_1_unit_id]) {
+			foreach (Transform tran in (Component[])vars.unit_1_hchld[vars.spell_1_unit_id]) {
 				tran.renderer.material.color = new Color(1, 1, 1, 1);
 			}
 		} else if (spell_1_who_string == "unit_2") {
-			foreach (Transform tran in vars.unit_2_hchld[vars.spell_1_unit_id]) {
+			foreach (Transform tran in (Component[])vars.unit_2_hchld[vars.spell_1_unit_id]) {
 				tran.renderer.material.color = new Color(1, 1, 1, 1);
 			}
 		}

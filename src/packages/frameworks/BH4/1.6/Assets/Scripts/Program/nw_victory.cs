@@ -21,11 +21,11 @@ public class nw_victory : MonoBehaviour
 		fight_heroes.hero_action("hero_1", "exclamation");
 		if (vars.hero_2_who != "elite")
 		{
-			vars.nw_victory_init_ts = (float)(vars.TIME + 2 * vars.TIME_SPEED);
+			vars.nw_victory_init_ts = vars.TIME + 2 * vars.TIME_SPEED;
 		}
 		else
 		{
-			vars.nw_victory_init_ts = (float)(vars.TIME + 4 * vars.TIME_SPEED);
+			vars.nw_victory_init_ts = vars.TIME + 4 * vars.TIME_SPEED;
 		}
 		vars.nw_victory_init_status = 1;
 	}
@@ -47,7 +47,7 @@ public class nw_victory : MonoBehaviour
 			vars.TT_id_stage = 5;
 			vars.TT_id_number = 11;
 		}
-		vars.nw_victory_init_ts = 0f;
+		vars.nw_victory_init_ts = 0;
 		vars.NW_VICTORY_STATUS = 1;
 		if (vars.SOUND_STATUS == 1)
 		{
@@ -259,7 +259,7 @@ public class nw_victory : MonoBehaviour
 		{
 			value = 1;
 		}
-		vars.wrk_hero_1_exp = (float)checked(3 * value * expFactor);
+		vars.wrk_hero_1_exp = checked(3 * value * expFactor);
 		vars.wrk_hero_1_exp_memory = vars.hero_1_exp;
 		((TextMesh)vars.nw_victory_exp_earned_value_text.GetComponent(typeof(TextMesh))).text = RuntimeServices.op_Addition("+", checked(3 * value * expFactor));
 		value = 0;
@@ -295,7 +295,7 @@ public class nw_victory : MonoBehaviour
 			}
 			index = checked(index + 1);
 		}
-		vars.nw_commander_exp_ts = 0f;
+		vars.nw_commander_exp_ts = 0;
 		vars.nw_hero_lvl_up_make_status = 1;
 		if (vars.gm_circle_fight_select <= 10 && vars.uid_closed_levels[vars.fight_level] > 0)
 		{
