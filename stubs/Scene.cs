@@ -37,6 +37,7 @@ namespace UnityEngine
         internal readonly List<GameObject> children = new List<GameObject>();
         internal GameObject parent;
         internal bool placeholder;
+        internal string art;
         internal bool colliderRemoved;
         public string tag { get; set; } = "Untagged";
         public Transform transform { get; }
@@ -52,7 +53,7 @@ namespace UnityEngine
         // A prefab: not in the scene.
         internal GameObject(string name, bool asset)
         {
-            this.name = name;
+            this.name = art = name;
             placeholder = true;
             transform = new Transform();
             Attach(transform);
@@ -67,7 +68,7 @@ namespace UnityEngine
 
         internal GameObject Clone(GameObject newParent)
         {
-            GameObject copy = new GameObject(name) { placeholder = placeholder, tag = tag, parent = newParent, colliderRemoved = colliderRemoved };
+            GameObject copy = new GameObject(name) { placeholder = placeholder, art = art, tag = tag, parent = newParent, colliderRemoved = colliderRemoved };
             copy.transform.local = transform.local;
             copy.transform.rotation = transform.rotation;
             copy.transform.localScale = transform.localScale;
@@ -88,8 +89,8 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(c)) return c;
             if (!placeholder) return null;
             // Missing art: the placeholder has whatever it is asked for, made on first request.
-            if (type == typeof(Renderer) || type == typeof(SpriteRenderer)) return Attach(new SpriteRenderer { sprite = new Sprite { name = name } });
-            if (type == typeof(AudioSource)) return Attach(new AudioSource { clip = new AudioClip { name = name } });
+            if (type == typeof(Renderer) || type == typeof(SpriteRenderer)) return Attach(new SpriteRenderer { sprite = new Sprite { name = art ?? name } });
+            if (type == typeof(AudioSource)) return Attach(new AudioSource { clip = new AudioClip { name = art ?? name } });
             if (type == typeof(TextMesh)) return Attach(new TextMesh());
             if (type == typeof(Animator)) return Attach(new Animator());
             if (type == typeof(ParticleSystem)) return Attach(new ParticleSystem());
@@ -128,7 +129,7 @@ namespace UnityEngine
                 if (child == null && go.placeholder)
                 {
                     // Missing art: a placeholder's parts are made on first request, where it stands.
-                    child = new GameObject(path[i]) { placeholder = true, parent = go, tag = go.tag };
+                    child = new GameObject(path[i]) { placeholder = true, art = path[i], parent = go, tag = go.tag };
                     go.children.Add(child);
                 }
                 go = child;

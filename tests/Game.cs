@@ -6,6 +6,11 @@ public sealed class Game : IDisposable
 {
     public readonly string Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 
+    public Game(string shippedPrefs = null)
+    {
+        if (shippedPrefs != null) File.Copy(Path.Combine(AppContext.BaseDirectory, "data", shippedPrefs), Prefs);
+    }
+
     public string Run(params string[] commands)
     {
         string dll = Path.Combine(AppContext.BaseDirectory, "example.dll");
