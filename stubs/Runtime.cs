@@ -12,8 +12,18 @@ namespace UnityEngine
 {
     public class Camera : Behaviour
     {
-        public static Camera main => Host.scene.Where(o => !o.destroyed && o.tag == "MainCamera")
-            .Select(o => (Camera)o.components.FirstOrDefault(c => c is Camera)).FirstOrDefault(c => c != null);
+        static Camera cached;
+
+        public static Camera main
+        {
+            get
+            {
+                if (cached == null || cached.gameObject.destroyed || cached.gameObject.tag != "MainCamera")
+                    cached = Host.scene.Where(o => !o.destroyed && o.tag == "MainCamera")
+                        .Select(o => (Camera)o.components.FirstOrDefault(c => c is Camera)).FirstOrDefault(c => c != null);
+                return cached;
+            }
+        }
 
         public float orthographicSize { get; set; } = 384;
 
