@@ -10,7 +10,7 @@ using UnityPlayer;
 
 namespace UnityEngine
 {
-    public class Camera : Behaviour
+    public class Camera : Component
     {
         static Camera cached;
 
@@ -85,7 +85,7 @@ namespace UnityEngine
     {
         public int fontSize { get; set; }
         public TextAnchor alignment { get; set; }
-        public GUIStyle() { }
+        internal GUIStyle() { }
         public GUIStyle(GUIStyle other) { fontSize = other.fontSize; alignment = other.alignment; }
     }
 

@@ -180,9 +180,7 @@ namespace UnityEngine
         public IEnumerator GetEnumerator() => gameObject.children.Select(c => c.transform).GetEnumerator();
     }
 
-    public class Behaviour : Component { }
-
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
         // UnityScript put a script's body here; the engine calls it when the script is added.
         public virtual void Main() { }
@@ -227,7 +225,7 @@ namespace UnityEngine
         public TextAnchor anchor { get; set; }
     }
 
-    public class AudioSource : Behaviour
+    public class AudioSource : Component
     {
         public AudioClip clip { get; set; }
         public float volume { get; set; } = 1;
@@ -236,7 +234,7 @@ namespace UnityEngine
         public void Stop() => playing = null;
     }
 
-    public class Animator : Behaviour
+    public class Animator : Component
     {
         internal string state = "";
         public void Play(string stateName) => state = stateName;

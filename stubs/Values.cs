@@ -9,7 +9,6 @@ namespace UnityEngine
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
         public static Vector3 zero => new Vector3(0, 0, 0);
-        public override string ToString() => "(" + x + ", " + y + ", " + z + ")";
     }
 
     public struct Vector2
@@ -64,9 +63,9 @@ namespace UnityEngine
         public Vector3 origin { get; internal set; }
     }
 
-    public enum TextAlignment { Left, Center, Right }
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FullScreenMovieControlMode { Full, Minimal, CancelOnInput, Hidden }
+    public enum TextAlignment { Left, Right }
+    public enum TextAnchor { UpperLeft, UpperRight, MiddleLeft, MiddleCenter, MiddleRight }
+    public enum FullScreenMovieControlMode { CancelOnInput }
 
     public static class Mathf
     {
