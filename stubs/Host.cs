@@ -39,18 +39,20 @@ namespace UnityPlayer
             Guard(script.Main);
         }
 
-        // The object that a click at (x, y) in the world hits: the nearest (smallest z) whose small box
-        // around its position holds the point; text labels and objects without a collider are not hit.
+        // The object that a click at (x, y) in the world hits: the nearest (smallest z, the first made on a
+        // tie) whose small box around its position holds the point; text labels, untagged objects (the
+        // screen frame and the sound objects, which the game never clicks) and objects without a
+        // collider are not hit.
         internal static GameObject HitAt(float x, float y)
         {
             const float half = 10;
             GameObject best = null;
             foreach (GameObject o in scene)
             {
-                if (o.destroyed || !o.placeholder || o.colliderRemoved || o.components.Any(c => c is TextMesh)) continue;
+                if (o.destroyed || !o.placeholder || o.colliderRemoved || o.tag == "Untagged" || o.components.Any(c => c is TextMesh)) continue;
                 Vector3 p = o.transform.position;
                 if (Math.Abs(p.x - x) > half || Math.Abs(p.y - y) > half) continue;
-                if (best == null || p.z <= best.transform.position.z) best = o;
+                if (best == null || p.z < best.transform.position.z) best = o;
             }
             return best;
         }
