@@ -111,7 +111,7 @@ public class nw_unit_upgrade_choose_UA : UnityEngine.MonoBehaviour {
 				vars.wrk_cost_full = vars.wrk_cost_full + 50 * vars.wrk_amount + wrk_gold;
 				
 				wrk_count = 50 * (1 + vars.wrk_amount) + wrk_gold;
-				if(vars.hero_1_gold - vars.wrk_cost_full < wrk_count || vars.wrk_amount == 3){
+				if(vars.hero_1_gold - vars.wrk_cost_full < wrk_count || vars.wrk_amount == 3 || vars.wrk_amount == 7){
 					set_alpha(vars.nw_unit_upgrade_choose_attack_plus.renderer, 0.2f);
 					set_alpha(vars.nw_unit_upgrade_choose_defense_plus.renderer, 0.2f);
 					set_alpha(vars.nw_unit_upgrade_choose_life_plus.renderer, 0.2f);
@@ -134,7 +134,7 @@ public class nw_unit_upgrade_choose_UA : UnityEngine.MonoBehaviour {
 				vars.wrk_cost_full = vars.wrk_cost_full + 50 * vars.wrk_amount + wrk_gold;
 				
 				wrk_count = 50 * (1 + vars.wrk_amount) + wrk_gold;
-				if(vars.hero_1_gold - vars.wrk_cost_full < wrk_count || vars.wrk_amount == 3){
+				if(vars.hero_1_gold - vars.wrk_cost_full < wrk_count || vars.wrk_amount == 3 || vars.wrk_amount == 7){
 					set_alpha(vars.nw_unit_upgrade_choose_attack_plus.renderer, 0.2f);
 					set_alpha(vars.nw_unit_upgrade_choose_defense_plus.renderer, 0.2f);
 					set_alpha(vars.nw_unit_upgrade_choose_life_plus.renderer, 0.2f);
