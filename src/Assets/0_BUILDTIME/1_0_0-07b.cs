@@ -20,6 +20,8 @@ public class end_UA : MonoBehaviour
 			vars.mouse_name_gui = "";
 			if ((((Component)hit.collider).gameObject as GameObject).name == "vars.end_btn_menu")
 			{
+				vars.mouse_name_gui = "gui_button";
+				vars.end_btn_menu_status = (int)2;
 			}
 			
 		}
