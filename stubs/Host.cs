@@ -41,6 +41,9 @@ namespace UnityPlayer
 
         // The object that a click at (x, y) in the world hits: the nearest (smallest z) whose small box
         // around its position holds the point; text labels and objects without a collider are not hit.
+        // Of two at the same place and depth (a decoration under a button, which in the art had no
+        // collider), the one the mouse was pointed at is hit.
+        static GameObject pointed;
         internal static GameObject HitAt(float x, float y)
         {
             const float half = 10;
@@ -50,7 +53,7 @@ namespace UnityPlayer
                 if (o.destroyed || !o.placeholder || o.colliderRemoved || o.components.Any(c => c is TextMesh)) continue;
                 Vector3 p = o.transform.position;
                 if (Math.Abs(p.x - x) > half || Math.Abs(p.y - y) > half) continue;
-                if (best == null || p.z <= best.transform.position.z) best = o;
+                if (best == null || p.z < best.transform.position.z || (p.z == best.transform.position.z && best != pointed)) best = o;
             }
             return best;
         }
@@ -59,6 +62,7 @@ namespace UnityPlayer
         {
             GameObject go = scene.LastOrDefault(o => !o.destroyed && o.name == name);
             if (go == null || Camera.main == null) return false;
+            pointed = go;
             Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
             return true;
         }
