@@ -58,6 +58,7 @@ public class DragonTests
 
         Assert.Contains("vars.hero_2 (352, 159, 20000) anim=dead", shown);
         Assert.Contains("vars.nw_victory_text (0, 128, -1.1) text=\"Victory!\"", shown);
+        Assert.Contains("vars.nw_commander_background", shown);
         string after = shown.Substring(shown.IndexOf("vars.nw_commander_background"));
         Assert.Contains("vars.end_text (-448, 255, -1.1) text=\"With the Shadow Dragon's death", after);
         Assert.Contains("vars.end_btn_menu (-263, -320, -2) sprite=h_sm_btn_empty_omv", after);
