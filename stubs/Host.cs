@@ -40,20 +40,24 @@ namespace UnityPlayer
         }
 
         // The object that a click at (x, y) in the world hits: the nearest (smallest z) whose small box
-        // around its position holds the point; text labels and objects without a collider are not hit.
+        // around its position holds the point, a shown one before a hidden one (the art's hidden
+        // decorations have no collider), the first made among equals; text labels, objects without a
+        // collider and objects already destroyed in this frame are not hit.
         internal static GameObject HitAt(float x, float y)
         {
             const float half = 10;
             GameObject best = null;
             foreach (GameObject o in scene)
             {
-                if (o.destroyed || !o.placeholder || o.colliderRemoved || o.components.Any(c => c is TextMesh)) continue;
+                if (o.destroyed || doomed.Contains(o) || !o.placeholder || o.colliderRemoved || o.components.Any(c => c is TextMesh)) continue;
                 Vector3 p = o.transform.position;
                 if (Math.Abs(p.x - x) > half || Math.Abs(p.y - y) > half) continue;
-                if (best == null || p.z <= best.transform.position.z) best = o;
+                if (best == null || Hidden(best) && !Hidden(o) || Hidden(best) == Hidden(o) && p.z < best.transform.position.z) best = o;
             }
             return best;
         }
+
+        static bool Hidden(GameObject o) => o.components.FirstOrDefault(c => c is Renderer) is Renderer r && !r.enabled;
 
         public static bool PointMouseAt(string name)
         {
