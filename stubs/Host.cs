@@ -63,14 +63,19 @@ namespace UnityPlayer
         {
             GameObject go = scene.LastOrDefault(o => !o.destroyed && o.name == name);
             if (go == null || Camera.main == null) return false;
-            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            Vector3 to = Camera.main.WorldToScreenPoint(go.transform.position);
+            // A pointer held down travels there while held: one frame there before it goes up.
+            bool drag = held && (to.x != Input.mousePosition.x || to.y != Input.mousePosition.y);
+            Input.mousePosition = to;
+            if (drag) Frame();
             return true;
         }
 
         public static void Type(string text) => typed += text;
 
-        public static void MouseDown() { Input.down = true; Frame(); }
-        public static void MouseUp() { Input.up = true; Frame(); }
+        static bool held;
+        public static void MouseDown() { Input.down = held = true; Frame(); }
+        public static void MouseUp() { Input.up = true; held = false; Frame(); }
 
         public static void Frame()
         {
