@@ -39,36 +39,44 @@ namespace UnityPlayer
             Guard(script.Main);
         }
 
-        // The object that a click at (x, y) in the world hits: the nearest (smallest z, the first made on a
-        // tie) whose small box around its position holds the point; text labels, untagged objects (the
-        // screen frame and the sound objects, which the game never clicks) and objects without a
-        // collider are not hit.
+        // The object that a click at (x, y) in the world hits: the nearest (smallest z) whose small box
+        // around its position holds the point, a shown one before a hidden one (the art's hidden
+        // decorations have no collider), the first made among equals; text labels, untagged objects (the
+        // screen frame and the sound objects, which the game never clicks), objects without a collider
+        // and objects already destroyed in this frame are not hit.
         internal static GameObject HitAt(float x, float y)
         {
             const float half = 10;
             GameObject best = null;
             foreach (GameObject o in scene)
             {
-                if (o.destroyed || !o.placeholder || o.colliderRemoved || o.tag == "Untagged" || o.components.Any(c => c is TextMesh)) continue;
+                if (o.destroyed || doomed.Contains(o) || !o.placeholder || o.colliderRemoved || o.tag == "Untagged" || o.components.Any(c => c is TextMesh)) continue;
                 Vector3 p = o.transform.position;
                 if (Math.Abs(p.x - x) > half || Math.Abs(p.y - y) > half) continue;
-                if (best == null || p.z < best.transform.position.z) best = o;
+                if (best == null || Hidden(best) && !Hidden(o) || Hidden(best) == Hidden(o) && p.z < best.transform.position.z) best = o;
             }
             return best;
         }
+
+        static bool Hidden(GameObject o) => o.components.FirstOrDefault(c => c is Renderer) is Renderer r && !r.enabled;
 
         public static bool PointMouseAt(string name)
         {
             GameObject go = scene.LastOrDefault(o => !o.destroyed && o.name == name);
             if (go == null || Camera.main == null) return false;
-            Input.mousePosition = Camera.main.WorldToScreenPoint(go.transform.position);
+            Vector3 to = Camera.main.WorldToScreenPoint(go.transform.position);
+            // A pointer held down travels there while held: one frame there before it goes up.
+            bool drag = held && (to.x != Input.mousePosition.x || to.y != Input.mousePosition.y);
+            Input.mousePosition = to;
+            if (drag) Frame();
             return true;
         }
 
         public static void Type(string text) => typed += text;
 
-        public static void MouseDown() { Input.down = true; Frame(); }
-        public static void MouseUp() { Input.up = true; Frame(); }
+        static bool held;
+        public static void MouseDown() { Input.down = held = true; Frame(); }
+        public static void MouseUp() { Input.up = true; held = false; Frame(); }
 
         public static void Frame()
         {
