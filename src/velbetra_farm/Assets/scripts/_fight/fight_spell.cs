@@ -59,7 +59,7 @@ public class fight_spell : MonoBehaviour {
 						pos_unit.x = koc;
 						vars.unit_1[vars.spell_1_unit_id].transform.position = pos_unit;
 						pos_unit = vars.unit_1[vars.spell_1_unit_id].transform.position;
-						pos_unit.y = (float)vars.LINE_Y[i];
+						pos_unit.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(vars.LINE_Y[i]);
 						vars.unit_1[vars.spell_1_unit_id].transform.position = pos_unit;
 						pos_unit = vars.unit_1[vars.spell_1_unit_id].transform.position;
 						pos_unit.z = z_mw;
@@ -140,7 +140,7 @@ public class fight_spell : MonoBehaviour {
 						pos_unit.x = koc;
 						vars.unit_2[vars.spell_1_unit_id].transform.position = pos_unit;
 						pos_unit = vars.unit_2[vars.spell_1_unit_id].transform.position;
-						pos_unit.y = (float)vars.LINE_Y[i];
+						pos_unit.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(vars.LINE_Y[i]);
 						vars.unit_2[vars.spell_1_unit_id].transform.position = pos_unit;
 						pos_unit = vars.unit_2[vars.spell_1_unit_id].transform.position;
 						pos_unit.z = z_mw;
