@@ -40,7 +40,8 @@ namespace UnityPlayer
         }
 
         // The object that a click at (x, y) in the world hits: the nearest (smallest z) whose small box
-        // around its position holds the point; text labels and objects without a collider are not hit.
+        // around its position holds the point, the first made of equals (a unit before its parts, a
+        // button before what is laid over it); text labels and objects without a collider are not hit.
         internal static GameObject HitAt(float x, float y)
         {
             const float half = 10;
@@ -50,7 +51,7 @@ namespace UnityPlayer
                 if (o.destroyed || !o.placeholder || o.colliderRemoved || o.components.Any(c => c is TextMesh)) continue;
                 Vector3 p = o.transform.position;
                 if (Math.Abs(p.x - x) > half || Math.Abs(p.y - y) > half) continue;
-                if (best == null || p.z <= best.transform.position.z) best = o;
+                if (best == null || p.z < best.transform.position.z) best = o;
             }
             return best;
         }
