@@ -5,14 +5,11 @@ public class AccountMapTests
 {
     const string Start = "wait 200";
 
-    // What each "show" printed, in order (every screen keeps the background on top of its list).
-    static string[] Shows(string output) => output.Split("vars.background_top (").Skip(1).ToArray();
-
     [Fact]
     public void Account_creation_saves_the_slot_and_opens_the_global_map()
     {
         using var game = new Game();
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[2]", "type Arthur", "click vars.ac_btn_next",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[2]", "type Arthur", "click vars.ac_btn_next",
             "click vars.ac_btn_choose[4]", "click vars.ac_btn_difficulty[2]", "click vars.ac_btn_next", "wait 1", "show",
             "click vars.ac_btn_next", "wait 2", "show"));
         Assert.Contains("text=\"Arthur the Mage\"", shows[0]);
@@ -29,7 +26,7 @@ public class AccountMapTests
     public void Account_creation_back_buttons_step_back_to_the_start_menu_saving_nothing()
     {
         using var game = new Game();
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "click vars.ac_btn_next", "click vars.ac_btn_next",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "click vars.ac_btn_next", "click vars.ac_btn_next",
             "click vars.ac_btn_back", "wait 1", "show", "click vars.ac_btn_back", "wait 1", "show", "click vars.ac_btn_back", "wait 2", "show"));
         Assert.Contains("text=\"Choose your hero\"", shows[0]);
         Assert.Contains("text=\"Type your name\"", shows[1]);
@@ -72,13 +69,13 @@ public class AccountMapTests
     public void A_used_slot_loads_after_a_restart_and_three_delete_clicks_empty_it()
     {
         using var game = new Game("map-rowan.txt");
-        string[] shows = Shows(game.Run(Start, "show", "click vars.sm_btn_user_name[1]", "wait 60", "show"));
+        string[] shows = Game.Shows(game.Run(Start, "show", "click vars.sm_btn_user_name[1]", "wait 60", "show"));
         Assert.Contains("vars.sm_btn_user_name_txt[1] (20, 21, -3) text=\"Rowan\"", shows[0]);
         Assert.Contains("vars.gm_gold_text (345, 350, 49096) text=\"400\"", shows[1]);
         Assert.Contains("vars.gm_icon_unit_face[4] ", shows[1]);
         Assert.DoesNotContain("vars.gm_icon_unit_face[5] ", shows[1]);
 
-        shows = Shows(game.Run(Start, "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "wait 2", "show"));
+        shows = Game.Shows(game.Run(Start, "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "wait 2", "show"));
         Assert.Contains("vars.sm_btn_user_name_txt[1] (20, 21, -3) text=\"Empty Slot\"", shows[0]);
         Assert.Equal(("", ""), (game.Saved("SV_hero_1_name[1]"), game.Saved("SV_gm_circle_fight_value[1][1]")));
         Assert.Equal("Mira", game.Saved("SV_hero_1_name[2]"));
@@ -88,7 +85,7 @@ public class AccountMapTests
     public void A_slot_is_deleted_only_by_three_clicks_in_a_row_on_its_own_button()
     {
         using var game = new Game("map-rowan.txt");
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[2]",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[2]",
             "click vars.sm_btn_delete[1]", "click vars.sm_btn_delete[1]", "wait 2", "show", "click vars.sm_btn_delete[1]", "wait 2", "show"));
         Assert.Contains("text=\"Rowan\"", shows[0]);
         Assert.Contains("text=\"Mira\"", shows[0]);
@@ -101,7 +98,7 @@ public class AccountMapTests
     public void The_global_map_scrolls_when_dragged_and_an_open_mission_opens_the_pre_battle_screen()
     {
         using var game = new Game("map-rowan.txt");
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60",
             "down vars.gm_circle_fight[1]", "wait 10", "up vars.gm_global_map", "wait 1", "show",
             "down vars.gm_circle_fight[1]", "wait 10", "up vars.gm_circle_fight[3]", "wait 1", "show",
             "click vars.gm_icon_unit_face[4]", "wait 2", "show"));
@@ -116,7 +113,7 @@ public class AccountMapTests
     public void Locked_missions_ignore_clicks_and_done_ones_still_open()
     {
         using var game = new Game("map-rowan.txt");
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[5]",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[5]",
             "click vars.gm_icon_unit_face[16]", "wait 2", "show", "click vars.gm_icon_unit_face[1]", "wait 2", "show"));
         Assert.DoesNotContain("vars.nw_tb_", shows[0]);
         Assert.Contains("vars.nw_tb_btn_to_battle ", shows[1]);
@@ -127,7 +124,7 @@ public class AccountMapTests
     public void Pre_battle_fills_and_clears_slots_saves_on_back_and_starts_the_battle()
     {
         using var game = new Game("map-rowan.txt");
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]",
             "click vars.nw_tb_btn_units", "wait 1", "show", "click vars.nw_tb_bot_line_units_icon_unit[3]", "click vars.nw_tb_bot_line_units_btn_ok",
             "click vars.nw_tb_btn_spells", "click vars.nw_tb_bot_line_spells_icon_spell[2]", "click vars.nw_tb_bot_line_spells_btn_ok",
             "click vars.gui_icon_unit[1]", "wait 1", "show", "click vars.nw_tb_btn_back", "wait 2", "show"));
@@ -141,7 +138,7 @@ public class AccountMapTests
         Assert.Equal(("0", "2", "3"), (game.Saved("SV_gui_uid[1][1]"), game.Saved("SV_gui_uid[2][1]"), game.Saved("SV_gui_uid[3][1]")));
         Assert.Equal(("1", "2"), (game.Saved("SV_gui_sid[1][1]"), game.Saved("SV_gui_sid[2][1]")));
 
-        shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]",
+        shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]",
             "click vars.nw_tb_btn_to_battle", "wait 40", "show"));
         Assert.Contains("vars.gui_field ", shows[0]);
         Assert.Contains("DEBUT", shows[0]);
@@ -153,7 +150,7 @@ public class AccountMapTests
     public void Slots_fill_the_first_free_place_a_chosen_one_comes_out_and_a_full_bar_takes_a_drag()
     {
         using var game = new Game("map-rowan.txt");
-        string[] shows = Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]", "click vars.nw_tb_btn_units",
+        string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]", "click vars.nw_tb_btn_units",
             "click vars.gui_icon_unit[1]", "click vars.nw_tb_bot_line_units_icon_unit[3]", "click vars.nw_tb_bot_line_units_icon_unit[2]", "wait 1", "show",
             "click vars.nw_tb_bot_line_units_icon_unit[4]", "click vars.nw_tb_bot_line_units_icon_unit[1]",
             "down vars.nw_tb_bot_line_units_icon_unit[2]", "up vars.gui_icon_unit[2]", "click vars.nw_tb_bot_line_units_btn_ok",

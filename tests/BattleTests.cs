@@ -24,9 +24,6 @@ public class BattleTests
 
     static readonly string[] PlacePeasant = { "click vars.gui_icon_unit[1]", "click vars.gui_line_cld[2]" };
 
-    // The screens that `show` printed, in order (the top background is the first object of each).
-    static string[] Shows(string output) => output.Split("vars.background_top ").Skip(1).ToArray();
-
     // What the object named `name` showed, one entry for each `show` it was on screen.
     static string[] Texts(string output, string name) =>
         Regex.Matches(output, "^" + Regex.Escape(name) + @" \(.* text=""(.*)""$", RegexOptions.Multiline).Select(m => m.Groups[1].Value).ToArray();
@@ -73,7 +70,7 @@ public class BattleTests
         Assert.Equal(new[] { "Defeat!" }, Texts(output, "vars.nw_defeat_text"));
         Assert.Equal(new[] { "0" }, Texts(output, "vars.nw_defeat_gold_earned_value_text"));
         Assert.Equal(new[] { "0" }, Texts(output, "vars.nw_defeat_exp_earned_value_text"));
-        string after = Shows(output)[1];
+        string after = Game.Shows(output)[1];
         Assert.Contains("vars.gm_icon_unit_face[1] ", after);
         Assert.DoesNotContain("nw_defeat", after);
         Assert.Equal("150", game.Saved("SV_hero_1_gold[1]"));
@@ -87,7 +84,7 @@ public class BattleTests
         using var game = Slot(("SV_hero_1_lvl[1]", 2), ("SV_wrk_hero_1_exp[1]", 300), ("SV_nw_hero_lvl_up_make_status[1]", 1));
         string output = game.Run("wait 200", "click vars.sm_btn_user_name[1]", "wait 10", "show", "wait 150", "show");
         Assert.Equal(new[] { "160 / 900" }, Texts(output, "vars.nw_commander_exp_text"));
-        string after = Shows(output)[1];
+        string after = Game.Shows(output)[1];
         Assert.Contains("vars.nw_army_background ", after);
         Assert.DoesNotContain("nw_commander", after);
         Assert.DoesNotContain("nw_hero_lvl_up", output);
@@ -107,7 +104,7 @@ public class BattleTests
             "click vars.nw_hero_lvl_up_power_plus", "click vars.nw_hero_lvl_up_btn_agree", "wait 3", "show");
         Assert.Equal(new[] { "65", "50" }, Texts(output, "vars.nw_hero_lvl_up_leadership_text"));
         Assert.Equal(new[] { "15", "5" }, Texts(output, "vars.nw_hero_lvl_up_mana_text"));
-        string[] shows = Shows(output);
+        string[] shows = Game.Shows(output);
         Assert.Equal(new[] { 1, 3 }, shows.Take(2).Select(s => Regex.Matches(s, @"^vars\.nw_hero_lvl_up_._circle\[", RegexOptions.Multiline).Count));
         Assert.Contains("vars.nw_army_background ", shows[2]);
         Assert.Equal("2", game.Saved("SV_hero_1_lvl[1]"));
@@ -139,7 +136,7 @@ public class BattleTests
         using var guard = Slot(("SV_hero_1_defense[1]", 4));
         string output = Battle(guard, "wait 30", PlacePeasant, PlacePeasant, "wait 30", "show", "wait 90", PlacePeasant, "wait 390",
             Repeat(10, "wait 15", "show"));
-        string[] shows = Shows(output);
+        string[] shows = Game.Shows(output);
         Assert.Contains("vars.unit_1[1] ", shows[0]);
         Assert.DoesNotContain("vars.unit_1[2] ", shows[0]);
         Assert.Equal("[1]  2/2", Texts(output, "vars.unit_1_stack_amount_text[1]")[0]);
@@ -153,7 +150,7 @@ public class BattleTests
             Regex.Matches(output, @"^vars\.gui_icon_unit\[1\] \S+ \S+ \S+ sprite=(\S+)", RegexOptions.Multiline).Select(m => m.Groups[1].Value));
         Assert.Equal(new[] { "5", "6", "1" }, Texts(output, "vars.gui_hero_1_leadership_text"));
         Assert.DoesNotContain("vars.unit_1[3] ", output);
-        Assert.Contains("vars.unit_1[2] (", Shows(output).Last());
+        Assert.Contains("vars.unit_1[2] (", Game.Shows(output).Last());
     }
 
     [Fact]

@@ -32,5 +32,8 @@ public sealed class Game : IDisposable
     public string Saved(string key) =>
         File.ReadLines(Prefs).Select(l => l.Split('\t')).Where(f => f[0] == key).Select(f => f[2]).FirstOrDefault() ?? "";
 
+    // What each "show" printed, in order (every screen keeps the top background first in its list).
+    public static string[] Shows(string output) => output.Split("vars.background_top (").Skip(1).ToArray();
+
     public void Dispose() => File.Delete(Prefs);
 }
