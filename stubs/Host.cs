@@ -43,19 +43,21 @@ namespace UnityPlayer
         // around its position holds the point, a shown one before a hidden one (the art's hidden
         // decorations have no collider), the first made among equals; text labels, untagged objects (the
         // screen frame and the sound objects, which the game never clicks), objects without a collider
-        // and objects already destroyed in this frame are not hit.
+        // and objects already destroyed in this frame are not hit. A point that no box holds is over the
+        // screen's background, as a full-screen sprite is in the game: the shown object farthest back.
         internal static GameObject HitAt(float x, float y)
         {
             const float half = 10;
-            GameObject best = null;
+            GameObject best = null, back = null;
             foreach (GameObject o in scene)
             {
                 if (o.destroyed || doomed.Contains(o) || !o.placeholder || o.colliderRemoved || o.tag == "Untagged" || o.components.Any(c => c is TextMesh)) continue;
                 Vector3 p = o.transform.position;
+                if (!Hidden(o) && (back == null || p.z > back.transform.position.z)) back = o;
                 if (Math.Abs(p.x - x) > half || Math.Abs(p.y - y) > half) continue;
                 if (best == null || Hidden(best) && !Hidden(o) || Hidden(best) == Hidden(o) && p.z < best.transform.position.z) best = o;
             }
-            return best;
+            return best ?? back;
         }
 
         static bool Hidden(GameObject o) => o.components.FirstOrDefault(c => c is Renderer) is Renderer r && !r.enabled;

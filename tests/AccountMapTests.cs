@@ -99,14 +99,19 @@ public class AccountMapTests
     {
         using var game = new Game("map-rowan.txt");
         string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60",
+            "click vars.gm_btn_army", "wait 5", "click vars.nw_army_btn_back", "wait 90", "show",
             "down vars.gm_circle_fight[1]", "wait 10", "up vars.gm_global_map", "wait 1", "show",
             "down vars.gm_circle_fight[1]", "wait 10", "up vars.gm_circle_fight[3]", "wait 1", "show",
             "click vars.gm_icon_unit_face[4]", "wait 2", "show"));
-        Assert.Contains("vars.gm_circle_fight[1] (-328, 2, ", shows[0]);
-        Assert.Contains("vars.gm_circle_fight[1] (-328, 17, ", shows[1]);
-        Assert.DoesNotContain("vars.nw_tb_", shows[1]);
-        Assert.Contains("vars.nw_tb_main_text (0, 309, 197) text=\"Big Fang\"", shows[2]);
-        Assert.Contains("vars.nw_tb_btn_to_battle ", shows[2]);
+        // Back from another screen, the top buttons are in place again (the map is under the pointer).
+        foreach (string top in new[] { "btn_commander (-623, 381,", "btn_army (-353, 381,", "btn_cyclopedia (-83, 381,", "btn_menu (632, 381,",
+            "army_text (-219, 344, 49096) text=\"My army\"", "menu_text (542, 344, 49096.9) text=\"Menu\"" })
+            Assert.Contains("vars.gm_" + top, shows[0]);
+        Assert.Contains("vars.gm_circle_fight[1] (-328, 2, ", shows[1]);
+        Assert.Contains("vars.gm_circle_fight[1] (-328, 17, ", shows[2]);
+        Assert.DoesNotContain("vars.nw_tb_", shows[2]);
+        Assert.Contains("vars.nw_tb_main_text (0, 309, 197) text=\"Big Fang\"", shows[3]);
+        Assert.Contains("vars.nw_tb_btn_to_battle ", shows[3]);
     }
 
     [Fact]
