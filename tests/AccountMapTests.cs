@@ -95,7 +95,7 @@ public class AccountMapTests
     }
 
     [Fact]
-    public void The_global_map_scrolls_when_dragged_and_an_open_mission_opens_the_pre_battle_screen()
+    public void The_global_map_shows_its_top_buttons_after_another_screen_scrolls_when_dragged_and_an_open_mission_opens_the_pre_battle_screen()
     {
         using var game = new Game("map-rowan.txt");
         string[] shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60",
