@@ -149,6 +149,12 @@ public class AccountMapTests
         Assert.Contains("DEBUT", shows[0]);
         Assert.Contains("vars.gui_icon_unit[3] (-280, -272, 189) sprite=icon_h3", shows[0]);
         Assert.DoesNotContain("vars.nw_tb_", shows[0]);
+
+        // Released over the to-battle button while the units bar hides it, the OK button leaves the screen as it is.
+        shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]",
+            "click vars.nw_tb_btn_units", "down vars.nw_tb_bot_line_units_btn_ok", "up vars.nw_tb_btn_to_battle", "wait 40", "show"));
+        Assert.Contains("vars.nw_tb_bot_line_units_btn_ok ", shows[0]);
+        Assert.DoesNotContain("DEBUT", shows[0]);
     }
 
     [Fact]
@@ -168,5 +174,10 @@ public class AccountMapTests
         Assert.Contains("vars.gui_icon_unit[3] (-280, -272, 189) sprite=h_fight_gui_icon_unit_empty", shows[0]);
         Assert.Equal(("3", "2", "1"), (game.Saved("SV_gui_uid[1][1]"), game.Saved("SV_gui_uid[2][1]"), game.Saved("SV_gui_uid[3][1]")));
         Assert.Equal(("3", "2"), (game.Saved("SV_gui_sid[1][1]"), game.Saved("SV_gui_sid[2][1]")));
+
+        // A drag dropped beside every slot ends there: a slot clicked later is only cleared.
+        shows = Game.Shows(game.Run(Start, "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[4]", "click vars.nw_tb_btn_units",
+            "down vars.nw_tb_bot_line_units_icon_unit[4]", "up vars.nw_tb_main_back", "click vars.gui_icon_unit[1]", "wait 1", "show"));
+        Assert.Contains("vars.gui_icon_unit[1] (-508, -272, 189) sprite=h_fight_gui_icon_unit_empty", shows[0]);
     }
 }

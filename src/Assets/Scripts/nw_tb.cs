@@ -224,10 +224,11 @@ break;
 }
 }
 }
+vars.mouse_time_status = 0;
 }
 if (Input.GetMouseButtonUp(0) && hit && vars.mouse_name_gui == "gui_button") {
 vars.mouse_name_gui = string.Empty;
-if (hit.collider.gameObject.name == "vars.nw_tb_btn_back" || hit.collider.gameObject.name == "vars.nw_tb_btn_to_battle") {
+if (hit.collider.gameObject.name == "vars.nw_tb_btn_back" || (hit.collider.gameObject.name == "vars.nw_tb_btn_to_battle" && vars.nw_tb_btn_to_battle.renderer.enabled == hc)) {
 save.bk();
 main.destroys_tag("NW_tb");
 main.destroys_tag("NW_tb_bot_line_units");
