@@ -154,6 +154,20 @@ public class BattleTests
     }
 
     [Fact]
+    public void Orc_archers_hit_units_up_to_level_3_with_2_more_attack_and_a_monk_without()
+    {
+        // Mission 3 sends orc archers: "+2 to attack against enemies whose level is 3 or less" (a peasant, not a monk).
+        foreach ((int slot, string hit) in new[] { (1, "5"), (2, "3") })
+        {
+            using var game = Slot(("SV_gm_circle_fight_select[1]", 3), ("SV_gm_circle_fight_value[3][1]", 0), ("SV_gm_circle_fight_stage[3][1]", 1),
+                ("SV_gui_uid[2][1]", 4), ("SV_gui_icon_unit_status[2][1]", 1), ("SV_nw_army_icon_unit_status[4][1]", 1));
+            string output = game.Run(Commands("wait 200", "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[3]", "wait 5",
+                "click vars.nw_tb_btn_to_battle", "wait 150", $"click vars.gui_icon_unit[{slot}]", "click vars.gui_line_cld[1]", Repeat(40, "wait 10", "show")));
+            Assert.Equal(hit, Texts(output, "vars.text_dynamic[i]").First(t => t == "3" || t == "5"));
+        }
+    }
+
+    [Fact]
     public void Telekinesis_moves_an_own_unit_to_the_lane_clicked_for_its_mana()
     {
         using var game = Slot(("SV_hero_1_mana_max[1]", 50), ("SV_gui_sid[2][1]", 9), ("SV_gui_icon_spell_status[2][1]", 1));

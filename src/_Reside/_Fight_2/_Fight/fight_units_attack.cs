@@ -190,7 +190,7 @@ public class fight_units_attack : MonoBehaviour
 							vars.unit_1_life[num10] = 1;
 						}
 					}
-					else if (String.Compare(vars.unit_2_race[i], "o") == 0 && fight_units.unit_lvl_base(vars.unit_2_lvl[i]) == 3 && fight_units.unit_lvl_base(num2) <= 3)
+					else if (String.Compare(vars.unit_2_race[i], "o") == 0 && fight_units.unit_lvl_base(vars.unit_2_lvl[i]) == 3 && fight_units.unit_lvl_base(vars.unit_1_lvl[num10]) <= 3)
 					{
 						num8 += 2;
 					}
