@@ -522,7 +522,7 @@ public class fight_units : MonoBehaviour {
 
 		unit_point_to_position_z = unit_lid_z + unit_zid * vars.UNIT_LAYERS;
 
-		vars.unit_1_zid [unit_lid] = unit_zid;
+		vars.unit_2_zid [unit_lid] = unit_zid;
 
 		unit_zid = unit_zid + 1;
 
