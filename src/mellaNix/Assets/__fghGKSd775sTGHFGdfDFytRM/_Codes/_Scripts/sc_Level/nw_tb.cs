@@ -473,7 +473,7 @@ public class nw_tb : UnityEngine.MonoBehaviour
 				wrk_int_3 = panelDepth - 1;
 				if (vars.gui_sid[index] > 0)
 				{
-					prefabName = RuntimeServices.op_Addition("h_fight_gui_s", vars.nw_spells_sid[index]);
+					prefabName = RuntimeServices.op_Addition("h_fight_gui_s", vars.gui_sid[index]);
 				}
 				else if (vars.gui_sid[index] == 0)
 				{
