@@ -58,7 +58,7 @@ public class nw_hero_lvl_up_UA : MonoBehaviour {
 						vars.hero_1_mana_increase = math.myRound(vars.hero_1_mana_increase + vars.nw_hero_lvl_up_wrk_hero_1_mana_increase, 1);
 						vars.nw_hero_lvl_up_w_circle_lid = 0;
 						vars.nw_hero_lvl_up_m_circle_lid = 0;
-						save.bk();
+						save.account_save();
 						vars.NW_HERO_LVL_UP_STATUS = 0;
 						main.destroys_tag("NW_hero_lvl_up");
 						main.destroys_tag("NW_commander");

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class nw_languages_U : MonoBehaviour {
-	public static void at()  {
+	public static void nw_languages_update()  {
 		update_nw_languages_buttons();
 	}
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class nw_languages_UA : MonoBehaviour {
-	public static void au()  {
+	public static void nw_languages_mouse_check()  {
 		Ray r;
 		RaycastHit2D hit;
 		r = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -74,7 +74,7 @@ public class account_create_finish_UA : MonoBehaviour
                         }
                         vars.TT_id_stage = 1;
                         vars.TT_id_number = 1;
-                        save.bk();
+                        save.account_save();
                         global_map.global_map_init();
                         
                         if (vars.nw_hero_lvl_up_make_status == 1)

@@ -34,7 +34,7 @@ public class end_UA : MonoBehaviour
 				main.destroys_tag((string)"END");
 				vars.END_STATUS = (int)0;
 				vars.GAME_END_STATUS = (int)0;
-				save.bk();
+				save.account_save();
 				save.accounts_load();
 				start_menu.start_menu_start();
 				vars.START_MENU_STATUS = (int)1;

@@ -14,7 +14,7 @@ public class main : MonoBehaviour
     public virtual void Start()
     {
         Application.targetFrameRate = 30;
-        main_start.t();
+        main_start.main_start_init();
     }
 
     public virtual void Update()
@@ -26,14 +26,14 @@ public class main : MonoBehaviour
             vars.NW_SHOP_STATUS = 0;
             global_map.global_map_make();
             vars.GLOBAL_MAP_STATUS = 1;
-            save.bk();
+            save.account_save();
         }
         if (vars.NW_LANGUAGES_STATUS == 1) {
-            nw_languages_U.at();
-            nw_languages_UA.au();
+            nw_languages_U.nw_languages_update();
+            nw_languages_UA.nw_languages_mouse_check();
         }
         if (vars.NW_CREDITS_STATUS == 1) {
-            nw_credits_U.ad();
+            nw_credits_U.nw_credits_update();
             nw_credits_UA.nw_credits_mouse_check();
         }
         if (vars.END_STATUS == 1) {
@@ -43,11 +43,11 @@ public class main : MonoBehaviour
             nw_tutorial_U.bb();
             nw_tutorial_UA.bc();
         } else if (vars.START_STATUS == 1) {
-            main_start_U.u();
-            main_start_UA.v();
+            main_start_U.main_start_update();
+            main_start_UA.main_start_mouse_check();
         } else if (vars.START_MENU_STATUS == 1) {
-            start_menu_U.bl();
-            start_menu_UA.bm();
+            start_menu_U.start_menu_update();
+            start_menu_UA.start_menu_mouse_check();
         } else if (vars.ACCOUNT_CREATE_STATUS == 1) {
             account_create_U.c();
             account_create_UA.d();

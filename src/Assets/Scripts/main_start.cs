@@ -8,7 +8,7 @@ public class main_start : MonoBehaviour
     {
     }
 
-    public static void t()
+    public static void main_start_init()
     {
         int get_all = 0;
         float screenWidth = Screen.width;

@@ -229,7 +229,7 @@ vars.mouse_time_status = 0;
 if (Input.GetMouseButtonUp(0) && hit && vars.mouse_name_gui == "gui_button") {
 vars.mouse_name_gui = string.Empty;
 if (hit.collider.gameObject.name == "vars.nw_tb_btn_back" || (hit.collider.gameObject.name == "vars.nw_tb_btn_to_battle" && vars.nw_tb_btn_to_battle.renderer.enabled == hc)) {
-save.bk();
+save.account_save();
 main.destroys_tag("NW_tb");
 main.destroys_tag("NW_tb_bot_line_units");
 main.destroys_tag("NW_tb_bot_line_units_selected");

@@ -26,7 +26,7 @@ public class save : UnityEngine.MonoBehaviour
         vars.account_hero_id[a] = UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("SV_hero_1_id[", (object)(System.Object)a), "]"));
         vars.account_DIFFICULTY[a] = UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("SV_DIFFICULTY[", (object)(System.Object)a), "]"));
     }
-    public static void bk()
+    public static void account_save()
     {
         int a = 0;
         int b = 0;

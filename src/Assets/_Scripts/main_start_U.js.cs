@@ -6,7 +6,7 @@ using UnityScript.Lang;
 [System.Serializable]
 public class main_start_U : MonoBehaviour
 {
-	public static void u()
+	public static void main_start_update()
 	{
 		int slot = 0;
 		int center_x = 0;

@@ -6,7 +6,7 @@ using UnityScript.Lang;
 [System.Serializable]
 public class main_start_UA : MonoBehaviour
 {
-	public static void v()
+	public static void main_start_mouse_check()
 	{
 		if(Input.GetMouseButtonUp(0) && vars.sm_btns_status == 0 && vars.start_video_status == 3)
 		{

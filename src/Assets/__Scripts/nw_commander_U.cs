@@ -102,7 +102,7 @@ public class nw_commander_U : UnityEngine.MonoBehaviour
         {
             vars.nw_hero_lvl_up_make_status = 0;
             vars.nw_commander_exp_ts = 0;
-            save.bk();
+            save.account_save();
             main.destroys_tag("NW_commander");
             vars.NW_COMMANDER_STATUS = 0;
             nw_army.nw_army_make();

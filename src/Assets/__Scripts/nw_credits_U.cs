@@ -6,7 +6,7 @@ public class nw_credits_U : UnityEngine.MonoBehaviour
     {
     }
 
-    public static void ad ()
+    public static void nw_credits_update ()
     {
         nw_credits_U.update_nw_credits_buttons();
         return;

@@ -62,7 +62,7 @@ else
 }
                     }
 
-                save.bk();
+                save.account_save();
             }
             else
                 if (((GameObject)((Component)hit.collider).gameObject).name == "vars.nw_menu_switcher_sound")
@@ -75,7 +75,7 @@ else
                         if (vars.SOUND_STATUS == 0)
                             vars.SOUND_STATUS = 1;
 
-                    save.bk();
+                    save.account_save();
                 }
                 else
                     if (((GameObject)((Component)hit.collider).gameObject).name == "vars.nw_menu_switcher_hints")
@@ -88,7 +88,7 @@ else
                             if (vars.HINTS_STATUS == 0)
                                 vars.HINTS_STATUS = 1;
 
-                        save.bk();
+                        save.account_save();
                     }
                     else
                         if (((GameObject)((Component)hit.collider).gameObject).name == "vars.nw_menu_btn_retreat" && vars.nw_menu_wherefrom == "fight")

@@ -59,7 +59,7 @@ public class nw_unit_upgrade_choose_UA : UnityEngine.MonoBehaviour {
 					vars.TT_st = vars.TIME + 60;
 				}
 				
-				save.bk();
+				save.account_save();
 			}else if(hit.collider.gameObject.name == "vars.nw_unit_upgrade_choose_btn_cancel"){
 				vars.NW_UNIT_UPGRADE_CHOOSE_STATUS = 0;
 				main.destroys_tag("NW_unit_upgrade_choose");

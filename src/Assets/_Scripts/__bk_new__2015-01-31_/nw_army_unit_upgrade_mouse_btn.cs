@@ -73,7 +73,7 @@ public class nw_unit_upgrade_UA : UnityEngine.MonoBehaviour
 						vars.nw_army_unit_select = 0;
 						nw_army.nw_army_unit_update (vars.hero_1_race_id, work_value);
 						
-						save.bk ();
+						save.account_save ();
 						
 						vars.NW_UNIT_UPGRADE_STATUS = 0;
 						main.destroys_tag ("NW_unit_upgrade");
@@ -86,7 +86,7 @@ public class nw_unit_upgrade_UA : UnityEngine.MonoBehaviour
 						
 						vars.hero_1_gold -= vars.wrk_cost;
 						
-						save.bk ();
+						save.account_save ();
 						
 						vars.NW_UNIT_UPGRADE_STATUS = 0;
 						main.destroys_tag ("NW_unit_upgrade");

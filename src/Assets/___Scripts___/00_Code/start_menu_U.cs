@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 public class start_menu_U : MonoBehaviour
 {
 
-public static void bl()
+public static void start_menu_update()
 {
 	update_start_menu_buttons();
 	//'logo'

@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 public class start_menu_UA : MonoBehaviour
 {
 
-public static void bm()
+public static void start_menu_mouse_check()
 {
 	int i = 0;
 	string a = string.Empty;

@@ -355,7 +355,7 @@ public class nw_victory : MonoBehaviour
 					vars.gui_sid[4] = vars.gm_circle_fight_select;
 				}
 			}
-			save.bk();
+			save.account_save();
 		}
 	}
 
