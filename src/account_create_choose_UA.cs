@@ -4,7 +4,7 @@ using Boo.Lang.Runtime;
 [System.Serializable]
 public class account_create_choose_UA : MonoBehaviour
 {
-    public static void f()
+    public static void account_create_choose_mouse_check()
     {
         int count = 0;
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -4,7 +4,7 @@ using Boo.Lang.Runtime;
 [System.Serializable]
 public class account_create_finish_U : MonoBehaviour
 {
-    public static void h() => update_account_create_finish_buttons();
+    public static void account_create_finish_update() => update_account_create_finish_buttons();
 
     public static void update_account_create_finish_buttons()
     {

@@ -1,6 +1,6 @@
 [System.Serializable]
 public class account_create_U : UnityEngine.MonoBehaviour {
-	public static void c() {
+	public static void account_create_update() {
 		update_account_create_buttons();
 		vars.hero_1_name = vars.OnGUI_ac_name_text;
 	}

@@ -1,6 +1,6 @@
 [System.Serializable]
 public class account_create_UA : UnityEngine.MonoBehaviour {
-	public static void d() {
+	public static void account_create_mouse_check() {
 		UnityEngine.RaycastHit2D hit = UnityEngine.Physics2D.Raycast((UnityEngine.Vector2)UnityEngine.Camera.main.ScreenToWorldPoint(UnityEngine.Input.mousePosition), UnityEngine.Vector2.zero);
 		if (UnityEngine.Input.GetMouseButtonDown(0) && (bool)hit) {
 			vars.mouse_name_gui = string.Empty;

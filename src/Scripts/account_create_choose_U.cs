@@ -1,6 +1,6 @@
 [System.Serializable]
 public class account_create_choose_U : UnityEngine.MonoBehaviour {
-	public static void e() => update_account_create_choose_buttons();
+	public static void account_create_choose_update() => update_account_create_choose_buttons();
 
 	public static void update_account_create_choose_buttons() {
 		int index = 0;

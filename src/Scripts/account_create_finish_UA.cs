@@ -4,7 +4,7 @@ using UnityEngine;
 [System.Serializable]
 public class account_create_finish_UA : MonoBehaviour
 {
-    public static void j()
+    public static void account_create_finish_mouse_check()
     {
         int a = 0;
         Ray _ray = Camera.main.ScreenPointToRay(Input.mousePosition);

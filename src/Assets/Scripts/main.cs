@@ -49,20 +49,20 @@ public class main : MonoBehaviour
             start_menu_U.start_menu_update();
             start_menu_UA.start_menu_mouse_check();
         } else if (vars.ACCOUNT_CREATE_STATUS == 1) {
-            account_create_U.c();
-            account_create_UA.d();
+            account_create_U.account_create_update();
+            account_create_UA.account_create_mouse_check();
         } else if (vars.ACCOUNT_CREATE_CHOOSE_STATUS == 1) {
-            account_create_choose_U.e();
-            account_create_choose_UA.f();
+            account_create_choose_U.account_create_choose_update();
+            account_create_choose_UA.account_create_choose_mouse_check();
         } else if (vars.ACCOUNT_CREATE_FINISH_STATUS == 1) {
-            account_create_finish_U.h();
-            account_create_finish_UA.j();
+            account_create_finish_U.account_create_finish_update();
+            account_create_finish_UA.account_create_finish_mouse_check();
         } else if (vars.GLOBAL_MAP_STATUS == 1) {
-            global_map_U.q();
-            global_map_UA.s();
+            global_map_U.global_map_update();
+            global_map_UA.global_map_mouse_check();
         } else if (vars.NW_TB_STATUS == 1) {
-            nw_tb_U.az();
-            nw_tb_UA.ba();
+            nw_tb_U.nw_tb_update();
+            nw_tb_UA.nw_tb_mouse_check();
         } else if (vars.NW_COMMANDER_STATUS == 1) {
             nw_commander_U.ab();
             nw_commander_UA.ac();

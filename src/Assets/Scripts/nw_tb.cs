@@ -2,7 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class nw_tb_U : MonoBehaviour {
-public static void az() {
+public static void nw_tb_update() {
 update_nw_tb_buttons();
 nw_tb.nw_tb_update();
 }
@@ -61,7 +61,7 @@ vars.nw_tb_btn_back_status = 1;
 
 [System.Serializable]
 public class nw_tb_UA : MonoBehaviour {
-public static void ba() {
+public static void nw_tb_mouse_check() {
 bool hc = true;
 int a = 0;
 int b = 0;

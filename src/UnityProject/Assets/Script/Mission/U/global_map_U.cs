@@ -4,7 +4,7 @@ using System;
 [Serializable]
 public class global_map_U : MonoBehaviour 
 {
-	public static void q () {
+	public static void global_map_update () {
 		int a = 0;
 		float b = 0;
 		float g = 0;

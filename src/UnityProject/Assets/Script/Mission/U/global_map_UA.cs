@@ -4,7 +4,7 @@ using System;
 [Serializable]
 public class global_map_UA : MonoBehaviour 
 {
-	public static void s () {
+	public static void global_map_mouse_check () {
 		int a = 0;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
