@@ -10,7 +10,7 @@ public class end_U : MonoBehaviour
 	{
 	}
 	
-	public static void k()
+	public static void end_update()
 	{
 		update_end_buttons();
 	}

@@ -11,7 +11,7 @@ public class end_UA : MonoBehaviour
 	{
 	}
 	
-	public static  void l()
+	public static  void end_mouse_check()
 	{
 		Ray mouse_ray = (Camera.main as Camera).ScreenPointToRay(Input.mousePosition);
 		RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);

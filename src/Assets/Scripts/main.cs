@@ -37,8 +37,8 @@ public class main : MonoBehaviour
             nw_credits_UA.nw_credits_mouse_check();
         }
         if (vars.END_STATUS == 1) {
-            end_U.k();
-            end_UA.l();
+            end_U.end_update();
+            end_UA.end_mouse_check();
         } else if (vars.NW_TUTORIAL_STATUS == 1) {
             nw_tutorial_U.bb();
             nw_tutorial_UA.bc();
@@ -94,17 +94,17 @@ public class main : MonoBehaviour
             nw_shop_U.ax();
             nw_shop_UA.ay();
         } else if (vars.FIGHT_STATUS == 1 && vars.NW_TUTORIAL_STATUS != 1) {
-            fight_U.m();
-            fight_UA.n();
+            fight_U.fight_update();
+            fight_UA.fight_mouse_check();
         } else if (vars.NW_MENU_STATUS == 1) {
-            nw_menu_U.av();
-            nw_menu_UA.aw();
+            nw_menu_U.nw_menu_update();
+            nw_menu_UA.nw_menu_mouse_check();
         } else if (vars.NW_VICTORY_STATUS == 1) {
-            nw_victory_U.bi();
-            nw_victory_UA.bj();
+            nw_victory_U.nw_victory_update();
+            nw_victory_UA.nw_victory_mouse_check();
         } else if (vars.NW_DEFEAT_STATUS == 1) {
-            nw_defeat_U.ao();
-            nw_defeat_UA.ap();
+            nw_defeat_U.nw_defeat_update();
+            nw_defeat_UA.nw_defeat_mouse_check();
         }
     }
 
@@ -151,7 +151,7 @@ public class main : MonoBehaviour
                         random_num = UnityEngine.Random.Range(1, 4);
                         if (random_num == 1) hero_action_mod = "static";
                         else hero_action_mod = "static_breath";
-                        fight_elite_action.o(hero_action_mod);
+                        fight_elite_action.elite_action(hero_action_mod);
                     }
                 }
             }

@@ -5,7 +5,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class nw_defeat_U : MonoBehaviour
 {
-public static void ao()
+public static void nw_defeat_update()
 {
 	update_nw_defeat_buttons();
 

@@ -5,7 +5,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class nw_defeat_UA : MonoBehaviour
 {
-public static void ap()
+public static void nw_defeat_mouse_check()
 {
 	RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition) , Vector2.zero);
 

@@ -13,7 +13,7 @@ public class fight_UA : MonoBehaviour
 	public fight_UA()
 	{
 	}
-	public static void n()
+	public static void fight_mouse_check()
 	{
 		int idx = 0;
 		int idx2 = 0;

@@ -8,7 +8,7 @@ public class nw_menu_U : MonoBehaviour
     {
     }
 
-    public static void av()
+    public static void nw_menu_update()
         => update_nw_menu_buttons();
 
     public static void update_nw_menu_buttons()

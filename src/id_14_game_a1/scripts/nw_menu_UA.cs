@@ -8,7 +8,7 @@ public class nw_menu_UA : MonoBehaviour
     {
     }
 
-    public static void aw()
+    public static void nw_menu_mouse_check()
     {
         //Create a ray from camera to mouse position on screen
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -9,7 +9,7 @@ public class fight_elite_action : MonoBehaviour
 	{
 	}
 
-	public static void o(string what_string)
+	public static void elite_action(string what_string)
 	{
 		int spellId = default(int);
 		int spellType = default(int);

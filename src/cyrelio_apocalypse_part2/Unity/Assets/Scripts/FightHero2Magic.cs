@@ -9,7 +9,7 @@ public class fight_hero_2_magic : MonoBehaviour
 	{
 	}
 
-	public static void p()
+	public static void hero_2_magic()
 	{
 		int unitId = default(int);
 		int spellId = default(int);

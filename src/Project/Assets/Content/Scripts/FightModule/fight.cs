@@ -5,7 +5,7 @@ using Boo.Lang.Runtime;
 [Serializable]
 public class fight_U : MonoBehaviour
 {
-	public static void m() {
+	public static void fight_update() {
 		int _0_var = 0;
 		int _1_dir = 0;
 		int _2_gs_status = 0;
@@ -156,7 +156,7 @@ public class fight_U : MonoBehaviour
 			_1_dir = 4;
 		}
 		if (vars.hero_2_who != "elite") {
-			if (vars.STIME_FIGHT % _1_dir == 0 && vars.STIME_FIGHT > vars.hero_2_spell_ts) fight_hero_2_magic.p();
+			if (vars.STIME_FIGHT % _1_dir == 0 && vars.STIME_FIGHT > vars.hero_2_spell_ts) fight_hero_2_magic.hero_2_magic();
 		}
 		else if (vars.STIME_FIGHT > vars.elite_fight_start_ts + 2 && vars.STIME_FIGHT > vars.elite_action_ts + 1) {
 			_0_var = ai.ai_magic_unit_1_id();
@@ -170,12 +170,12 @@ public class fight_U : MonoBehaviour
 				}
 			}
 			if (vars.STIME_FIGHT > vars.elite_gs_ts + 60 && vars.elite_status != 5 || vars.elite_gs_timer >= 8) {
-				fight_elite_action.o("great_spell");
+				fight_elite_action.elite_action("great_spell");
 				vars.elite_gs_timer = 0;
 			}
-			else if (vars.STIME_FIGHT > vars.elite_roar_ts + 4 && vars.elite_status != 2 && _2_gs_status == 1) fight_elite_action.o("roar");
-			else if (vars.STIME_FIGHT > vars.elite_bite_ts + 3 && vars.elite_status != 3 && _2_gs_status == 2) fight_elite_action.o("bite");
-			else if (vars.STIME_FIGHT > vars.elite_leg_ts + 30 && vars.elite_status != 4) fight_elite_action.o("leg");
+			else if (vars.STIME_FIGHT > vars.elite_roar_ts + 4 && vars.elite_status != 2 && _2_gs_status == 1) fight_elite_action.elite_action("roar");
+			else if (vars.STIME_FIGHT > vars.elite_bite_ts + 3 && vars.elite_status != 3 && _2_gs_status == 2) fight_elite_action.elite_action("bite");
+			else if (vars.STIME_FIGHT > vars.elite_leg_ts + 30 && vars.elite_status != 4) fight_elite_action.elite_action("leg");
 		}
 		fight_magic.update_magic();
 		update_fight_buttons();

@@ -9,7 +9,7 @@ public class nw_victory_U : MonoBehaviour
 	{
 	}
 
-	public static void bi()
+	public static void nw_victory_update()
 	{
 		update_nw_victory_buttons();
 		fight_heroes.heroes_bloods_destroy();

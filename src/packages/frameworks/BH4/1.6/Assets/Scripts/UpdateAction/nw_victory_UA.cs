@@ -9,7 +9,7 @@ public class nw_victory_UA : MonoBehaviour
 	{
 	}
 
-	public static void bj()
+	public static void nw_victory_mouse_check()
 	{
 		RaycastHit2D raycastHit2D = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 		if (Input.GetMouseButtonDown(0) && (bool)raycastHit2D)
