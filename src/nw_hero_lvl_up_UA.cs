@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class nw_hero_lvl_up_UA : MonoBehaviour {
-	public static void ar()  {
+	public static void nw_hero_lvl_up_mouse_check()  {
 		Ray r;
 		RaycastHit2D hit;
 		Color color;

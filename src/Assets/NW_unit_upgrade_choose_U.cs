@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class nw_unit_upgrade_choose_U : MonoBehaviour {
 	
-	public static void bg(){
+	public static void nw_unit_upgrade_choose_update(){
 			
 			update_nw_unit_upgrade_choose_buttons();
 			nw_unit_upgrade_choose.nw_unit_upgrade_choose_update();

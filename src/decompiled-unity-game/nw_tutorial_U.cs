@@ -11,7 +11,7 @@ public class nw_tutorial_U : MonoBehaviour
 	{
 	}
 
-	public static void bb()
+	public static void nw_tutorial_update()
 	{
 		update_nw_tutorial_buttons();
 	}

@@ -11,7 +11,7 @@ public class nw_tutorial_UA : MonoBehaviour
 	{
 	}
 
-	public static void bc()
+	public static void nw_tutorial_mouse_check()
 	{
 		RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 		if (Input.GetMouseButtonDown(0) && (bool)hit)

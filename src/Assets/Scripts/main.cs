@@ -40,8 +40,8 @@ public class main : MonoBehaviour
             end_U.end_update();
             end_UA.end_mouse_check();
         } else if (vars.NW_TUTORIAL_STATUS == 1) {
-            nw_tutorial_U.bb();
-            nw_tutorial_UA.bc();
+            nw_tutorial_U.nw_tutorial_update();
+            nw_tutorial_UA.nw_tutorial_mouse_check();
         } else if (vars.START_STATUS == 1) {
             main_start_U.main_start_update();
             main_start_UA.main_start_mouse_check();
@@ -64,35 +64,35 @@ public class main : MonoBehaviour
             nw_tb_U.nw_tb_update();
             nw_tb_UA.nw_tb_mouse_check();
         } else if (vars.NW_COMMANDER_STATUS == 1) {
-            nw_commander_U.ab();
-            nw_commander_UA.ac();
+            nw_commander_U.nw_commander_update();
+            nw_commander_UA.nw_commander_mouse_check();
         } else if (vars.NW_HERO_LVL_UP_STATUS == 1) {
-            nw_hero_lvl_up_U.aq();
-            nw_hero_lvl_up_UA.ar();
+            nw_hero_lvl_up_U.nw_hero_lvl_up_update();
+            nw_hero_lvl_up_UA.nw_hero_lvl_up_mouse_check();
         } else if (vars.NW_ARMY_STATUS == 1) {
-            nw_army_U.w();
-            nw_army_UA.aa();
+            nw_army_U.nw_army_update();
+            nw_army_UA.nw_army_mouse_check();
         } else if (vars.NW_UNIT_UPGRADE_STATUS == 1) {
-            nw_unit_upgrade_U.be();
-            nw_unit_upgrade_UA.bf();
+            nw_unit_upgrade_U.nw_unit_upgrade_update();
+            nw_unit_upgrade_UA.nw_unit_upgrade_mouse_check();
         } else if (vars.NW_UNIT_UPGRADE_CHOOSE_STATUS == 1) {
-            nw_unit_upgrade_choose_U.bg();
-            nw_unit_upgrade_choose_UA.bh();
+            nw_unit_upgrade_choose_U.nw_unit_upgrade_choose_update();
+            nw_unit_upgrade_choose_UA.nw_unit_upgrade_choose_mouse_check();
         } else if (vars.NW_CYCLOPEDIA_STATUS == 1) {
             nw_cyclopedia_U.nw_cyclopedia_update();
-            nw_cyclopedia_UA.ag();
+            nw_cyclopedia_UA.nw_cyclopedia_mouse_check();
         } else if (vars.NW_CYCLOPEDIA_H_STATUS == 1) {
-            nw_cyclopedia_h_U.ah();
-            nw_cyclopedia_h_UA.aj();
+            nw_cyclopedia_h_U.nw_cyclopedia_h_update();
+            nw_cyclopedia_h_UA.nw_cyclopedia_h_mouse_check();
         } else if (vars.NW_CYCLOPEDIA_O_STATUS == 1) {
-            nw_cyclopedia_o_U.am();
-            nw_cyclopedia_o_UA.an();
+            nw_cyclopedia_o_U.nw_cyclopedia_o_update();
+            nw_cyclopedia_o_UA.nw_cyclopedia_o_mouse_check();
         } else if (vars.NW_CYCLOPEDIA_M_STATUS == 1) {
-            nw_cyclopedia_m_U.ak();
-            nw_cyclopedia_m_UA.al();
+            nw_cyclopedia_m_U.nw_cyclopedia_m_update();
+            nw_cyclopedia_m_UA.nw_cyclopedia_m_mouse_check();
         } else if (vars.NW_SHOP_STATUS == 1) {
-            nw_shop_U.ax();
-            nw_shop_UA.ay();
+            nw_shop_U.nw_shop_update();
+            nw_shop_UA.nw_shop_mouse_check();
         } else if (vars.FIGHT_STATUS == 1 && vars.NW_TUTORIAL_STATUS != 1) {
             fight_U.fight_update();
             fight_UA.fight_mouse_check();

@@ -6,7 +6,7 @@ public class nw_commander_U : UnityEngine.MonoBehaviour
     {
     }
 
-    public static void ab ()
+    public static void nw_commander_update ()
     {
         nw_commander_U.update_nw_commander_buttons();
         if (vars.nw_hero_lvl_up_make_status == 1)

@@ -6,7 +6,7 @@ public class nw_commander_UA : UnityEngine.MonoBehaviour
     {
     }
 
-    public static void ac ()
+    public static void nw_commander_mouse_check ()
     {
         UnityEngine.RaycastHit2D loc_hit;
         loc_hit = UnityEngine.Physics2D.Raycast((UnityEngine.Vector2) UnityEngine.Camera.main.ScreenToWorldPoint(UnityEngine.Input.mousePosition), UnityEngine.Vector2.zero);

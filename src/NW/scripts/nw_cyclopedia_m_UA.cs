@@ -2,7 +2,7 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 public class nw_cyclopedia_m_UA:MonoBehaviour
 {
-	public static void al ()
+	public static void nw_cyclopedia_m_mouse_check ()
 	{
 		int i= 0;
 		Ray ray=Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -9,7 +9,7 @@ public class nw_hero_lvl_up_U : MonoBehaviour
     {
     }
 
-    public static void aq()
+    public static void nw_hero_lvl_up_update()
     {
         int num;
         update_nw_hero_lvl_up_buttons();

@@ -9,7 +9,7 @@ public class nw_unit_upgrade_choose_UA : UnityEngine.MonoBehaviour {
 		target.material.color = color;
 	}
 	
-	public static void bh() {
+	public static void nw_unit_upgrade_choose_mouse_check() {
 		int wrk_units = 0;
 		int wrk_gold = 0;
 		int wrk_count = 0;

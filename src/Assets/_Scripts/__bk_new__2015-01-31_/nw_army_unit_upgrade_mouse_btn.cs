@@ -6,7 +6,7 @@ using System;
 [Serializable]
 public class nw_unit_upgrade_UA : UnityEngine.MonoBehaviour
 {
-	public static void bf ()
+	public static void nw_unit_upgrade_mouse_check ()
 	{
 		UnityEngine.RaycastHit2D hit = UnityEngine.Physics2D.Raycast (UnityEngine.Camera.main.ScreenToWorldPoint (UnityEngine.Input.mousePosition), UnityEngine.Vector2.zero);
 		

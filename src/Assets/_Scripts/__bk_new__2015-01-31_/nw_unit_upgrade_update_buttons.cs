@@ -6,7 +6,7 @@ using System;
 [Serializable]
 public class nw_unit_upgrade_U : UnityEngine.MonoBehaviour
 {
-	public static void be () { nw_unit_upgrade_U.update_nw_unit_upgrade_buttons (); }
+	public static void nw_unit_upgrade_update () { nw_unit_upgrade_U.update_nw_unit_upgrade_buttons (); }
 	public static void update_nw_unit_upgrade_buttons ()
 	{
 		string wtxt = string.Empty;

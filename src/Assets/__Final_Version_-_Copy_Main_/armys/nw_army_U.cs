@@ -4,7 +4,7 @@ using System;
 [Serializable]
 public class nw_army_U : MonoBehaviour
 {
-    public static void w()
+    public static void nw_army_update()
     {
         update_nw_army_buttons();
         nw_army.nw_army_update();

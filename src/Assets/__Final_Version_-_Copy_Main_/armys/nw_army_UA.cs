@@ -4,7 +4,7 @@ using System;
 [Serializable]
 public class nw_army_UA : MonoBehaviour
 {
-    public static void aa()
+    public static void nw_army_mouse_check()
     {
         int i = 0;
         

@@ -4,7 +4,7 @@ using UnityEngine;
 public class nw_shop_U : MonoBehaviour
 {
 
-    public static void ax()
+    public static void nw_shop_update()
     {
         update_nw_shop_buttons();
     }

@@ -4,7 +4,7 @@ using UnityEngine;
 public class nw_shop_UA : MonoBehaviour
 {
 
-    public static void ay()
+    public static void nw_shop_mouse_check()
     {
         int i = 0;
         Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class nw_cyclopedia_m_U : MonoBehaviour {
 
-public static void  ak (){
+public static void  nw_cyclopedia_m_update (){
 update_nw_cyclopedia_m_buttons();
 }
 

@@ -2,7 +2,7 @@ using UnityEngine;
 [System.Serializable]
 public class nw_cyclopedia_h_U : MonoBehaviour {
 
-public static void ah ()
+public static void nw_cyclopedia_h_update ()
 {
 update_nw_cyclopedia_h_buttons ();
 nw_cyclopedia_h.nw_cyclopedia_h_update ();

@@ -2,7 +2,7 @@ using UnityEngine;
 [System.Serializable]
 public class nw_cyclopedia_h_UA : MonoBehaviour {
 
-public static void aj ()
+public static void nw_cyclopedia_h_mouse_check ()
 {
 int i = 0;
 RaycastHit2D hits = Physics2D.Raycast (Camera.main.ScreenToWorldPoint (Input.mousePosition), Vector2.zero);

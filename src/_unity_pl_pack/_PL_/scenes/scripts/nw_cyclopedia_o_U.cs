@@ -1,7 +1,7 @@
 using UnityEngine; using Boo.Lang.Runtime; using UnityScript.Lang;
 
 public class nw_cyclopedia_o_U : MonoBehaviour {
-    public static void am() {
+    public static void nw_cyclopedia_o_update() {
 
         update_nw_cyclopedia_o_buttons();
         nw_cyclopedia_o.nw_cyclopedia_o_update();

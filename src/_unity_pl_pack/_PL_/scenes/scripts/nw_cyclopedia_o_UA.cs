@@ -1,7 +1,7 @@
 using UnityEngine; using Boo.Lang.Runtime; using UnityScript.Lang;
 
 public class nw_cyclopedia_o_UA : MonoBehaviour {
-    public static void an() {
+    public static void nw_cyclopedia_o_mouse_check() {
 
         int i = 0;
 

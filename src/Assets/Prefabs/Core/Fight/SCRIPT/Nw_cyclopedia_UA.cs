@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class nw_cyclopedia_UA : MonoBehaviour {
 
-	public static void ag(){
+	public static void nw_cyclopedia_mouse_check(){
 		RaycastHit2D hit2D					= Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
 		
 		if (Input.GetMouseButtonDown(0) && hit2D) {
