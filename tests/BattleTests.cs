@@ -13,8 +13,10 @@ public class BattleTests
     }
 
     // Start menu -> slot 1 -> global map -> mission 1 -> pre-battle -> battle, then the commands (single ones or lists).
-    static string Battle(Game game, params object[] commands) =>
-        game.Run(Commands("wait 200", "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[1]", "wait 5",
+    static string Battle(Game game, params object[] commands) => Battle(game, 1, commands);
+
+    static string Battle(Game game, int mission, params object[] commands) =>
+        game.Run(Commands("wait 200", "click vars.sm_btn_user_name[1]", "wait 60", $"click vars.gm_icon_unit_face[{mission}]", "wait 5",
             "click vars.nw_tb_btn_to_battle", commands));
 
     static string[] Commands(params object[] parts) =>
@@ -161,8 +163,7 @@ public class BattleTests
         {
             using var game = Slot(("SV_gm_circle_fight_select[1]", 3), ("SV_gm_circle_fight_value[3][1]", 0), ("SV_gm_circle_fight_stage[3][1]", 1),
                 ("SV_gui_uid[2][1]", 4), ("SV_gui_icon_unit_status[2][1]", 1), ("SV_nw_army_icon_unit_status[4][1]", 1));
-            string output = game.Run(Commands("wait 200", "click vars.sm_btn_user_name[1]", "wait 60", "click vars.gm_icon_unit_face[3]", "wait 5",
-                "click vars.nw_tb_btn_to_battle", "wait 150", $"click vars.gui_icon_unit[{slot}]", "click vars.gui_line_cld[1]", Repeat(40, "wait 10", "show")));
+            string output = Battle(game, 3, "wait 150", $"click vars.gui_icon_unit[{slot}]", "click vars.gui_line_cld[1]", Repeat(40, "wait 10", "show"));
             Assert.Equal(hit, Texts(output, "vars.text_dynamic[i]").First(t => t == "3" || t == "5"));
         }
     }
