@@ -169,6 +169,17 @@ public class BattleTests
     }
 
     [Fact]
+    public void A_knight_gets_1_armor_for_each_2_allies_near_it_on_its_lane()
+    {
+        // "+1 armor for each 2 nearby ally in a group": a knight (defense 4) led out before a peasant and an archer.
+        using var game = Slot(("SV_hero_1_leadership_max[1]", 300), ("SV_gui_uid[2][1]", 2), ("SV_gui_icon_unit_status[2][1]", 1),
+            ("SV_nw_army_icon_unit_status[2][1]", 1), ("SV_gui_uid[3][1]", 17), ("SV_gui_icon_unit_status[3][1]", 1));
+        string output = Battle(game, "wait 300", "click vars.gui_icon_unit[3]", "click vars.gui_line_cld[2]", PlacePeasant,
+            "click vars.gui_icon_unit[2]", "click vars.gui_line_cld[2]", "wait 15", "show");
+        Assert.Equal(new[] { "[1]  11/5" }, Texts(output, "vars.unit_1_stack_amount_text[1]"));
+    }
+
+    [Fact]
     public void Telekinesis_moves_an_own_unit_to_the_lane_clicked_for_its_mana()
     {
         using var game = Slot(("SV_hero_1_mana_max[1]", 50), ("SV_gui_sid[2][1]", 9), ("SV_gui_icon_spell_status[2][1]", 1));

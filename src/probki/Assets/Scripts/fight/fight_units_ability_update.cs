@@ -35,11 +35,11 @@ public static void units_ability_update() {
 					l=vars.unit_1[i].transform.position.x;
 					if(math.distance_x(k,l)<=4*vars.METR) {
 						vars.unit_1_defense_mod_h7_u[i]=vars.unit_1_defense_mod_h7_u[i]+vars.unit_1_stack_amount[j];
-						vars.unit_1_defense_mod_h7_u[i]=(int)Mathf.Floor(vars.unit_1_defense_mod_h7_u[i]/2);
-						if(vars.unit_1_defense_mod_h7_u[i]>5) vars.unit_1_defense_mod_h7_u[i]=5;
 					}
 				}
 			}
+			vars.unit_1_defense_mod_h7_u[i]=(int)Mathf.Floor(vars.unit_1_defense_mod_h7_u[i]/2);
+			if(vars.unit_1_defense_mod_h7_u[i]>5) vars.unit_1_defense_mod_h7_u[i]=5;
 		}
 	}
 	for (i=1; i<=vars.unit_2_lid; i++) {
@@ -53,11 +53,11 @@ public static void units_ability_update() {
 					l=vars.unit_2[i].transform.position.x;
 					if(math.distance_x(k,l)<=4*vars.METR) {
 						vars.unit_2_defense_mod_h7_u[i]=vars.unit_2_defense_mod_h7_u[i]+vars.unit_2_stack_amount[j];
-						vars.unit_2_defense_mod_h7_u[i]=(int)Mathf.Floor(vars.unit_2_defense_mod_h7_u[i]/2);
-						if(vars.unit_2_defense_mod_h7_u[i]>5) vars.unit_2_defense_mod_h7_u[i]=5;
 					}
 				}
 			}
+			vars.unit_2_defense_mod_h7_u[i]=(int)Mathf.Floor(vars.unit_2_defense_mod_h7_u[i]/2);
+			if(vars.unit_2_defense_mod_h7_u[i]>5) vars.unit_2_defense_mod_h7_u[i]=5;
 		}
 	}
 
